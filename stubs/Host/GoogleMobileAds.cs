@@ -34,7 +34,7 @@ namespace Android.Gms.Ads
 
 		readonly int width, height;
 
-		public AdSize(int width, int height)
+		AdSize(int width, int height)
 		{
 			this.width = width;
 			this.height = height;
