@@ -18,14 +18,23 @@ namespace Football.Droid
 
         public void TrackAction(string action, IDictionary data)
         {
-            // The cast requires the caller's dictionary to already be string keys to Java objects;
-            // any other dictionary throws InvalidCastException.
-            Analytics.TrackAction(action, (IDictionary<string, Java.Lang.Object>)data);
+            Analytics.TrackAction(action, ToContextData(data));
         }
 
         public void TrackState(string state, IDictionary data)
         {
-            Analytics.TrackState(state, (IDictionary<string, Java.Lang.Object>)data);
+            Analytics.TrackState(state, ToContextData(data));
+        }
+
+        // Adobe takes string keys to Java objects; plain values go as their text.
+        static IDictionary<string, Java.Lang.Object> ToContextData(IDictionary data)
+        {
+            if (data == null)
+                return null;
+            var contextData = new Dictionary<string, Java.Lang.Object>();
+            foreach (DictionaryEntry entry in data)
+                contextData[entry.Key.ToString()] = entry.Value as Java.Lang.Object ?? (entry.Value == null ? null : new Java.Lang.String(entry.Value.ToString()));
+            return contextData;
         }
     }
 }

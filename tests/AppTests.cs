@@ -122,20 +122,24 @@ public class AppTests : IClassFixture<Launched>
 		Assert.Same(exception, Insights.Reports.Last());
 	}
 
+	static string Text(Hit hit) => $"{hit.Kind} {hit.Name} " + string.Join(", ", hit.ContextData?.Select(entry => $"{entry.Key}={entry.Value}") ?? new string[0]);
+
 	[Fact]
 	public void TrackAction_and_TrackState_reach_Adobe_Analytics()
 	{
 		var analytics = DependencyService.Get<ITrackAnalytics>();
-		var data = new Dictionary<string, Java.Lang.Object> { { "live", (Java.Lang.Boolean)true } };
-		analytics.TrackAction("share", data);
+		analytics.TrackAction("share", new Dictionary<string, Java.Lang.Object> { { "live", (Java.Lang.Boolean)true } });
 		analytics.TrackState("scores", null);
-		Assert.Equal(new[] { new Hit("action", "share", data), new Hit("state", "scores", null) }, Analytics.Hits.TakeLast(2));
+		Assert.Equal(new[] { "action share live=true", "state scores " }, Analytics.Hits.TakeLast(2).Select(Text));
 	}
 
 	[Fact]
-	public void TrackAction_throws_InvalidCastException_for_other_dictionaries()
+	public void TrackAction_and_TrackState_send_plain_values_as_text()
 	{
-		Assert.Throws<InvalidCastException>(() => DependencyService.Get<ITrackAnalytics>().TrackAction("share", new Hashtable()));
+		var analytics = DependencyService.Get<ITrackAnalytics>();
+		analytics.TrackAction("share", new Hashtable { { "team", "Ajax" } });
+		analytics.TrackState("scores", new Dictionary<string, object> { { "round", 3 } });
+		Assert.Equal(new[] { "action share team=Ajax", "state scores round=3" }, Analytics.Hits.TakeLast(2).Select(Text));
 	}
 
 	[Fact]

@@ -350,4 +350,19 @@ namespace Java.Lang
 			return value ? "true" : "false";
 		}
 	}
+
+	public sealed class String : Object
+	{
+		readonly string value;
+
+		public String(string value)
+		{
+			this.value = value;
+		}
+
+		public override string ToString()
+		{
+			return value;
+		}
+	}
 }
