@@ -122,15 +122,13 @@ public class AppTests : IClassFixture<Launched>
 		Assert.Same(exception, Insights.Reports.Last());
 	}
 
-	static string Text(Hit hit) => $"{hit.Kind} {hit.Name} " + string.Join(", ", hit.ContextData?.Select(entry => $"{entry.Key}={entry.Value}") ?? new string[0]);
-
 	[Fact]
 	public void TrackAction_and_TrackState_reach_Adobe_Analytics()
 	{
 		var analytics = DependencyService.Get<ITrackAnalytics>();
 		analytics.TrackAction("share", new Dictionary<string, Java.Lang.Object> { { "live", (Java.Lang.Boolean)true } });
 		analytics.TrackState("scores", null);
-		Assert.Equal(new[] { "action share live=true", "state scores " }, Analytics.Hits.TakeLast(2).Select(Text));
+		Assert.Equal(new[] { "action share {live=true}", "state scores {}" }, Analytics.Hits.TakeLast(2).Select(hit => hit.ToString()));
 	}
 
 	[Fact]
@@ -139,7 +137,7 @@ public class AppTests : IClassFixture<Launched>
 		var analytics = DependencyService.Get<ITrackAnalytics>();
 		analytics.TrackAction("share", new Hashtable { { "team", "Ajax" } });
 		analytics.TrackState("scores", new Dictionary<string, object> { { "round", 3 } });
-		Assert.Equal(new[] { "action share team=Ajax", "state scores round=3" }, Analytics.Hits.TakeLast(2).Select(Text));
+		Assert.Equal(new[] { "action share {team=Ajax}", "state scores {round=3}" }, Analytics.Hits.TakeLast(2).Select(hit => hit.ToString()));
 	}
 
 	[Fact]

@@ -52,10 +52,16 @@ namespace Com.Adobe.Mobile
 		static void Send(Hit hit)
 		{
 			Hits.Add(hit);
-			var data = hit.ContextData?.Select(entry => $"{entry.Key}={entry.Value}") ?? Enumerable.Empty<string>();
-			Console.WriteLine($"Adobe Analytics: {hit.Kind} {hit.Name} {{{string.Join(", ", data)}}}");
+			Console.WriteLine($"Adobe Analytics: {hit}");
 		}
 	}
 
-	public sealed record Hit(string Kind, string Name, IDictionary<string, Java.Lang.Object> ContextData);
+	public sealed record Hit(string Kind, string Name, IDictionary<string, Java.Lang.Object> ContextData)
+	{
+		public override string ToString()
+		{
+			var data = ContextData?.Select(entry => $"{entry.Key}={entry.Value}") ?? Enumerable.Empty<string>();
+			return $"{Kind} {Name} {{{string.Join(", ", data)}}}";
+		}
+	}
 }
